@@ -41,7 +41,7 @@ public class SiteCollection : ICollectionFixture<Site> { }
 [Collection("site")]
 public class SiteTests
 {
-    private const string Row = "148,152,160,176,112,118,150,156,160,166,118,124,140,150,104,110,102,108";
+    internal const string Row = "148,152,160,176,112,118,150,156,160,166,118,124,140,150,104,110,102,108";
     private readonly HttpClient client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site.Url) };
 
     private string Get(string page)
@@ -164,7 +164,7 @@ public class NNModelTests
     [Fact]
     public void GivesSixBreedsSummingToOne()
     {
-        Dictionary<string, double> result = Predict("148,152,160,176,112,118,150,156,160,166,118,124,140,150,104,110,102,108");
+        Dictionary<string, double> result = Predict(SiteTests.Row);
         Assert.Equal(new[] { "Changthangi", "Gaddi", "Gohilwari", "Jamunapari", "Kanniadu", "Marwari" }, result.Keys);
         Assert.Equal(1.0, result.Values.Sum(), 9);
     }
@@ -172,7 +172,7 @@ public class NNModelTests
     [Fact]
     public void IgnoresIlsts082AndDependsOnOtherMarkers()
     {
-        Dictionary<string, double> sample = Predict("148,152,160,176,112,118,150,156,160,166,118,124,140,150,104,110,102,108");
+        Dictionary<string, double> sample = Predict(SiteTests.Row);
         Assert.Equal(sample, Predict("148,152,160,176,112,118,150,156,160,166,118,124,140,150,999,0,102,108"));
         Func<Dictionary<string, double>, string> top = d => d.MaxBy(p => p.Value).Key;
         Assert.NotEqual(top(sample), top(Predict("10,10,10,10,10,10,10,10,10,10,10,10,10,10,10,10,10,10")));
