@@ -20,7 +20,7 @@ public class Site : IDisposable
     public Site()
     {
         string root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
-        this.server = Process.Start(new ProcessStartInfo("make", "start") { WorkingDirectory = root, RedirectStandardOutput = true });
+        this.server = Process.Start(new ProcessStartInfo("make", "start") { WorkingDirectory = root });
         using HttpClient client = new HttpClient();
         for (DateTime end = DateTime.Now.AddMinutes(3); ; Thread.Sleep(1000))
         {
