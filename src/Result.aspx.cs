@@ -27,9 +27,9 @@ public partial class Result : System.Web.UI.Page
     {
         if (!this.Page.IsPostBack)
         {
-            // Submission's Page_Load sets this flag, so opening that page is enough to allow this
-            // one.
-            if ((string)Session["Sub_page"] != "Submission.aspx")
+            // Submission's Page_Load sets this flag and its submit stores the predictions, so both
+            // are needed.
+            if ((string)Session["Sub_page"] != "Submission.aspx" || Session["Dicobj"] == null)
             {
                 Response.Redirect("Home.aspx");
             }
@@ -45,8 +45,8 @@ public partial class Result : System.Web.UI.Page
         // The session dictionary maps breed name to accuracy and is filled by the submission page.
         this.dic = (Dictionary<string, double>)Session["Dicobj"];
 
-        double[] xVal = new double[this.dic.Count];
-        string[] ellipseArr = new string[this.dic.Count];
+        double[] xVal = new double[Math.Min(this.dic.Count, 3)];
+        string[] ellipseArr = new string[Math.Min(this.dic.Count, 3)];
         int count = 0;
 
         // Sorted by accuracy, highest first, so index 0 is the most likely breed.
@@ -110,8 +110,7 @@ public partial class Result : System.Web.UI.Page
             this.lbl_accuracy3.Visible = false;
         }
 
-        // xVal and ellipseArr are sized to the full dictionary, but only the first dic.Count slots
-        // are filled here.
+        // xVal and ellipseArr are sized to the top entries kept above, so every slot is filled.
         foreach (string key in this.dic.Keys)
         {
             xVal[count] = dic[key];
@@ -147,8 +146,11 @@ public partial class Result : System.Web.UI.Page
 
         this.Chart1.Series["Series1"]["PieLabelStyle"] = "Outside";
         this.Chart1.Series["Series1"]["PieRadius"] = "40";
-        // Pulls out the second slice, which needs at least two bound points.
-        this.Chart1.Series["Series1"].Points[1]["Exploded"] = "true";
+        // Pulls out the second slice when there is one.
+        if (this.Chart1.Series["Series1"].Points.Count > 1)
+        {
+            this.Chart1.Series["Series1"].Points[1]["Exploded"] = "true";
+        }
 
         this.Chart1.ChartAreas["ChartArea1"].Area3DStyle.Enable3D = true;
     }

@@ -44,14 +44,15 @@ public partial class Submission : System.Web.UI.Page
                 String str;
                 using (StreamReader inputstream = new StreamReader(FileUpload1.PostedFile.InputStream))
                 {
-                    // Lines are read until one has exactly eighteen fields. That line is
-                    // predicted, and the redirect ends the request, so later lines are never read.
+                    // Lines are read until one has exactly eighteen whole numbers of 0 or more, so a
+                    // header line is passed over. That line is predicted, and the redirect ends the
+                    // request, so later lines are never read.
                     while ((str = inputstream.ReadLine()) != null)
                     {
                         // RemoveEmptyEntries drops blanks, so "1,,2" counts as two fields and a
                         // line with a missing value is skipped.
                         string[] svalue = str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (svalue.Length == 18)
+                        if (svalue.Length == 18 && Array.TrueForAll(svalue, value => ToNumber(value) > -1))
                         {
                             i = 0;
                             // Copying the values into the text boxes keeps them shown on the form.
@@ -102,8 +103,8 @@ public partial class Submission : System.Web.UI.Page
                         }
                     }
 
-                    // If no line has eighteen fields, the loop ends and the page posts back with
-                    // no result and no message.
+                    // If no line has eighteen such numbers, the loop ends and the page posts back
+                    // with no result and no message.
                     inputstream.Close();
                 }
             }
@@ -162,9 +163,9 @@ public partial class Submission : System.Web.UI.Page
         }
         else
         {
-            // int.Parse throws on non-numeric text such as "12a", so such input raises an
-            // exception instead of returning false.
-            if((int.Parse(this.txt_ILST065_1.Text) > -1 && int.Parse(this.txt_ILST065_1.Text) < 1000) && (int.Parse(this.txt_ILST065_2.Text) > -1 && int.Parse(this.txt_ILST065_2.Text) < 1000) && (int.Parse(this.txt_ILSTS058_1.Text) > -1 && int.Parse(this.txt_ILSTS058_1.Text) < 1000) && (int.Parse(this.txt_ILSTS058_2.Text) > -1 && int.Parse(this.txt_ILSTS058_2.Text) < 1000) && (int.Parse(this.txt_ILSTS029_1.Text) > -1 && int.Parse(this.txt_ILSTS029_1.Text) < 1000) && (int.Parse(this.txt_ILSTS029_2.Text) > -1 && int.Parse(this.txt_ILSTS029_2.Text) < 1000) && (int.Parse(this.txt_RM088_1.Text) > -1 && int.Parse(this.txt_RM088_1.Text) < 1000) && (int.Parse(this.txt_RM088_2.Text) > -1 && int.Parse(this.txt_RM088_2.Text) < 1000) && (int.Parse(this.txt_OarE129_1.Text) > -1 && int.Parse(this.txt_OarE129_1.Text) < 1000) && (int.Parse(this.txt_OarE129_2.Text) > -1 && int.Parse(this.txt_OarE129_2.Text) < 1000) && (int.Parse(this.txt_eth225_1.Text) > -1 && int.Parse(this.txt_eth225_1.Text) < 1000) && (int.Parse(this.txt_eth225_2.Text) > -1 && int.Parse(this.txt_eth225_2.Text) < 1000) && (int.Parse(this.txt_OarFCB304_1.Text) > -1 && int.Parse(this.txt_OarFCB304_1.Text) < 1000) && (int.Parse(this.txt_OarFCB304_2.Text) > -1 && int.Parse(this.txt_OarFCB304_2.Text) < 1000))
+            // ToNumber turns text that is not a whole number, such as "12a", into -1, so it fails
+            // the range check.
+            if((ToNumber(this.txt_ILST065_1.Text) > -1 && ToNumber(this.txt_ILST065_1.Text) < 1000) && (ToNumber(this.txt_ILST065_2.Text) > -1 && ToNumber(this.txt_ILST065_2.Text) < 1000) && (ToNumber(this.txt_ILSTS058_1.Text) > -1 && ToNumber(this.txt_ILSTS058_1.Text) < 1000) && (ToNumber(this.txt_ILSTS058_2.Text) > -1 && ToNumber(this.txt_ILSTS058_2.Text) < 1000) && (ToNumber(this.txt_ILSTS029_1.Text) > -1 && ToNumber(this.txt_ILSTS029_1.Text) < 1000) && (ToNumber(this.txt_ILSTS029_2.Text) > -1 && ToNumber(this.txt_ILSTS029_2.Text) < 1000) && (ToNumber(this.txt_RM088_1.Text) > -1 && ToNumber(this.txt_RM088_1.Text) < 1000) && (ToNumber(this.txt_RM088_2.Text) > -1 && ToNumber(this.txt_RM088_2.Text) < 1000) && (ToNumber(this.txt_OarE129_1.Text) > -1 && ToNumber(this.txt_OarE129_1.Text) < 1000) && (ToNumber(this.txt_OarE129_2.Text) > -1 && ToNumber(this.txt_OarE129_2.Text) < 1000) && (ToNumber(this.txt_eth225_1.Text) > -1 && ToNumber(this.txt_eth225_1.Text) < 1000) && (ToNumber(this.txt_eth225_2.Text) > -1 && ToNumber(this.txt_eth225_2.Text) < 1000) && (ToNumber(this.txt_OarFCB304_1.Text) > -1 && ToNumber(this.txt_OarFCB304_1.Text) < 1000) && (ToNumber(this.txt_OarFCB304_2.Text) > -1 && ToNumber(this.txt_OarFCB304_2.Text) < 1000))
             {
                 return true;
             }
@@ -173,6 +174,15 @@ public partial class Submission : System.Web.UI.Page
                 return false;
             }
         }
+    }
+
+    /// <summary>
+    /// Reads a field as a whole number, or -1 when it holds none.
+    /// </summary>
+    private static int ToNumber(string text)
+    {
+        int number;
+        return int.TryParse(text, out number) ? number : -1;
     }
 
     /// <summary>

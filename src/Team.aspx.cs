@@ -20,9 +20,11 @@ public partial class Team : System.Web.UI.Page
         string pdfPath = Server.MapPath("~/App_Data/Member_Resume.pdf");
         System.Net.WebClient client = new System.Net.WebClient();
         Byte[] Content = client.DownloadData(pdfPath);
+        client.Dispose();
         Response.ContentType = "application/pdf";
         Response.AddHeader("content-length", Content.Length.ToString());
         Response.BinaryWrite(Content);
+        Response.End();
 
     }
 }

@@ -67,7 +67,8 @@ public class SiteTests
         }
         if (upload != null)
         {
-            form.Add(new StringContent("marker values\n" + Row + "\n"), "FileUpload1", upload);
+            // A header line of eighteen names comes before the row, as a spreadsheet writes it.
+            form.Add(new StringContent(Regex.Replace(Row, "\\d+", "size") + "\n" + Row + "\n"), "FileUpload1", upload);
         }
         return this.client.PostAsync(page, form).Result;
     }
@@ -106,7 +107,7 @@ public class SiteTests
     }
 
     [Theory]
-    [InlineData(""), InlineData("1000")]
+    [InlineData(""), InlineData("1000"), InlineData("12a")]
     public void EmptyOrOutOfRangeValueShowsMessage(string first)
     {
         HttpResponseMessage response = this.Submit(first);
@@ -150,6 +151,8 @@ public class SiteTests
     [Fact]
     public void ResultWithoutSubmissionGoesHome()
     {
+        Assert.EndsWith("/Home.aspx", this.client.GetAsync("Result.aspx").Result.Headers.Location.OriginalString);
+        this.Get("Submission.aspx");
         Assert.EndsWith("/Home.aspx", this.client.GetAsync("Result.aspx").Result.Headers.Location.OriginalString);
     }
 }
