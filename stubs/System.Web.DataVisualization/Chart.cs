@@ -165,10 +165,6 @@ namespace System.Web.UI.DataVisualization.Charting
                 for (int i = 0; i < s.Points.Count; i++)
                 {
                     DataPoint p = s.Points[i];
-                    if (p.Y <= 0)
-                    {
-                        continue;
-                    }
                     double end = start + 2 * Math.PI * p.Y / total, mid = (start + end) / 2;
                     double shift = p["Exploded"] == "true" ? 10 : 0;
                     double x = cx + shift * Math.Sin(mid), y = cy - shift * Math.Cos(mid);
