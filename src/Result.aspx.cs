@@ -45,8 +45,8 @@ public partial class Result : System.Web.UI.Page
         // The session dictionary maps breed name to accuracy and is filled by the submission page.
         this.dic = (Dictionary<string, double>)Session["Dicobj"];
 
-        double[] xVal = new double[Math.Min(this.dic.Count, 3)];
-        string[] ellipseArr = new string[Math.Min(this.dic.Count, 3)];
+        double[] accuracies = new double[Math.Min(this.dic.Count, 3)];
+        string[] breeds = new string[Math.Min(this.dic.Count, 3)];
         int count = 0;
 
         // Sorted by accuracy, highest first, so index 0 is the most likely breed.
@@ -110,15 +110,15 @@ public partial class Result : System.Web.UI.Page
             this.lbl_accuracy3.Visible = false;
         }
 
-        // xVal and ellipseArr are sized to the top entries kept above, so every slot is filled.
+        // accuracies and breeds are sized to the top entries kept above, so every slot is filled.
         foreach (string key in this.dic.Keys)
         {
-            xVal[count] = dic[key];
-            ellipseArr[count] = key;
+            accuracies[count] = dic[key];
+            breeds[count] = key;
             count += 1;
         }
         // Breed names become slice labels and accuracies become slice sizes, in descending order.
-        this.Chart1.Series["Series1"].Points.DataBindXY(ellipseArr, xVal);
+        this.Chart1.Series["Series1"].Points.DataBindXY(breeds, accuracies);
         LoadChartOptions();
         Chart1.Titles.Add("Visualisation of Prediction ").ForeColor = Color.Green;
 
