@@ -50,17 +50,17 @@ public partial class Result : System.Web.UI.Page
         int count = 0;
 
         // Sorted by accuracy, highest first, so index 0 is the most likely breed.
-        List<KeyValuePair<string, double>> pair = this.dic.OrderByDescending(pairs => pairs.Value).Take(3).ToList();
+        List<KeyValuePair<string, double>> pairs = this.dic.OrderByDescending(x => x.Value).Take(3).ToList();
         // Keeps only the top three entries, so the chart and the photo below use at most three
         // breeds.
-        this.dic = pair.ToDictionary(x => x.Key, x => x.Value);
+        this.dic = pairs.ToDictionary(x => x.Key, x => x.Value);
 
         
         // Each branch fills one link and one label per available prediction and hides the unused
         // ones.
-        if (pair.Count > 2)
+        if (pairs.Count > 2)
         {
-            KeyValuePair<string, double> first = pair[0];
+            KeyValuePair<string, double> first = pairs[0];
             HyperLink1.Text = first.Key;
             // The breed name doubles as the page name, e.g. "Gaddi" links to Gaddi.aspx, so keys
             // must match page files.
@@ -69,26 +69,26 @@ public partial class Result : System.Web.UI.Page
             lbl_accuracy1.Text = Math.Round(first.Value, 4).ToString();
 
 
-            KeyValuePair<string, double> second = pair[1];
+            KeyValuePair<string, double> second = pairs[1];
             HyperLink2.Text = second.Key;
             this.lbl_accuracy2.Text = Math.Round(second.Value, 4).ToString();
             this.HyperLink2.NavigateUrl = second.Key + ".aspx";
 
 
-            KeyValuePair<string, double> third = pair[2];
+            KeyValuePair<string, double> third = pairs[2];
             HyperLink3.Text = third.Key;
             this.lbl_accuracy3.Text = Math.Round(third.Value, 4).ToString();
             this.HyperLink3.NavigateUrl = third.Key + ".aspx";
         }
-        else if (pair.Count == 2)
+        else if (pairs.Count == 2)
         {
-            KeyValuePair<string, double> first = pair[0];
+            KeyValuePair<string, double> first = pairs[0];
             HyperLink1.Text = first.Key;
             this.HyperLink1.NavigateUrl = first.Key + ".aspx";
             lbl_accuracy1.Text = Math.Round(first.Value, 4).ToString();
 
 
-            KeyValuePair<string, double> second = pair[1];
+            KeyValuePair<string, double> second = pairs[1];
             HyperLink2.Text = second.Key;
             this.lbl_accuracy2.Text = Math.Round(second.Value, 4).ToString();
             this.HyperLink2.NavigateUrl = second.Key + ".aspx";
@@ -99,7 +99,7 @@ public partial class Result : System.Web.UI.Page
         }
         else
         {
-            KeyValuePair<string, double> first = pair[0];
+            KeyValuePair<string, double> first = pairs[0];
             HyperLink1.Text = first.Key;
             this.HyperLink1.NavigateUrl = first.Key + ".aspx";
             lbl_accuracy1.Text = Math.Round(first.Value, 4).ToString();
