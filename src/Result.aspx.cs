@@ -41,7 +41,6 @@ public partial class Result : System.Web.UI.Page
     }
     private void BindChart()
     {
-        this.dic = new Dictionary<string, double>();
         // The session dictionary maps breed name to accuracy and is filled by the submission page.
         this.dic = (Dictionary<string, double>)Session["Dicobj"];
 
