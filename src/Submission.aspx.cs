@@ -116,7 +116,7 @@ public partial class Submission : System.Web.UI.Page
         else
         {
             // Typed values reach the model only when every checked field is filled and in range.
-            if (this.emptyData())
+            if (this.validData())
             {
                 i = 0;
                 // Same marker order as the file path; both must agree with the model.
@@ -155,7 +155,7 @@ public partial class Submission : System.Web.UI.Page
     /// Returns true when each checked field is filled and holds an integer from 0 to 999, e.g.
     /// "999" passes while "1000" and "-1" fail.
     /// </summary>
-    private bool emptyData()
+    private bool validData()
     {
         if (this.txt_eth225_1.Text == "" || this.txt_eth225_2.Text == "" || this.txt_OarFCB304_1.Text == "" || this.txt_OarFCB304_2.Text == "" || this.txt_ILST065_1.Text == "" || this.txt_ILST065_2.Text == "" || this.txt_ILSTS058_1.Text == "" || this.txt_ILSTS058_2.Text == "" || this.txt_RM088_1.Text == "" || this.txt_RM088_2.Text == "" || this.txt_OarE129_1.Text == "" || this.txt_OarE129_2.Text == "" || this.txt_ILSTS029_1.Text == "" || this.txt_ILSTS029_2.Text == "" || this.txt_RM4_1.Text == "" || this.txt_RM4_2.Text == "")
         {
